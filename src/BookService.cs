@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Collections;
 using System.Threading;
+using System.Runtime.CompilerServices;
 
 namespace Business
 {
@@ -9,9 +10,10 @@ namespace Business
     {
         private static Hashtable books = null;
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private static void initData()
         {
-            // Sample data is built once, on first use; the check is not synchronized.
+            // Sample data is built once, on first use; the check is synchronized.
             if (books == null)
             {
                 books = new Hashtable();

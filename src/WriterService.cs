@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Runtime.CompilerServices;
 
 namespace Business
 {
@@ -6,6 +7,7 @@ namespace Business
     {
         private static Hashtable writers = null;
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private static void initData()
         {
             if (writers == null)
